@@ -40,6 +40,21 @@ namespace SILAS.DAO
             return listado.OrderBy(p => p.ApPaterno).Skip(0).Take(10).ToList();
         }
 
+        /// <summary>
+        /// The same surname filter as the list above, as a page; a null criterio pages through
+        /// every employee.
+        /// </summary>
+        public IPagedList<Empleado> GetAllFromEmpleadoByCriterio(string criterio, int page, int size)
+        {
+            var listado = (from p in context.Empleadoes
+                           select p);
+            if (criterio != null)
+            {
+                listado = listado.Where(p => p.ApPaterno.ToUpper().Contains(criterio.ToUpper()));
+            }
+            return listado.OrderBy(p => p.ApPaterno).ToPagedList(page, size);
+        }
+
         public void agregarEmpleado(Empleado empleado)
         {
             context.Empleadoes.Add(empleado);
@@ -50,7 +65,7 @@ namespace SILAS.DAO
         {
             // Marks every column as changed, so the whole row is overwritten with the values in
             // the passed object.
-            context.Entry(empleado).State = System.Data.EntityState.Modified;
+            context.Entry(empleado).State = System.Data.Entity.EntityState.Modified;
             context.SaveChanges();
         }
 

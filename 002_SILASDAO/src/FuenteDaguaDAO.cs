@@ -40,7 +40,7 @@ namespace SILAS.DAO
                 fuente.Ubicacion.CoorY = Fuente.Ubicacion.CoorY;
 
                 // Marks every column as changed, so the update writes the whole row.
-                context.Entry(fuente).State = System.Data.EntityState.Modified;
+                context.Entry(fuente).State = System.Data.Entity.EntityState.Modified;
                 context.SaveChanges();
             }
 

@@ -19,6 +19,21 @@ namespace SILAS.DAO
             return listado.OrderBy(v => v.Id).ToPagedList(page, size);
         }
 
+        /// <summary>
+        /// Visits whose Observaciones hold criterio, any case, as a page; a null criterio pages
+        /// through every visit.
+        /// </summary>
+        public IPagedList<Visita> GetAllFromVisitaByCriterio(string criterio, int page, int size)
+        {
+            var listado = (from v in context.Visitas
+                           select v);
+            if (criterio != null)
+            {
+                listado = listado.Where(v => v.Observaciones.ToUpper().Contains(criterio.ToUpper()));
+            }
+            return listado.OrderBy(v => v.Id).ToPagedList(page, size);
+        }
+
         public Visita getFromVisitabyId(int id)
         {
             Visita visita = context.Visitas.Find(id);
@@ -33,7 +48,7 @@ namespace SILAS.DAO
 
         public void modificarVisita(Visita visita)
         {
-            context.Entry(visita).State = System.Data.EntityState.Modified;
+            context.Entry(visita).State = System.Data.Entity.EntityState.Modified;
             context.SaveChanges();
         }
 
