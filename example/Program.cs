@@ -1,9 +1,4 @@
 using System;
-using System.Configuration;
-using System.Data.Common;
-using System.Data.SQLite;
-using System.Data.SQLite.EF6;
-using System.IO;
 using SILAS.DAO;
 using SILAS.Entidades;
 
@@ -16,19 +11,7 @@ namespace SILAS.Example
     {
         public static void Main()
         {
-            // .NET reads no system.data section, so the ADO.NET factories are registered here.
-            DbProviderFactories.RegisterFactory("System.Data.SQLite.EF6", SQLiteProviderFactory.Instance);
-            DbProviderFactories.RegisterFactory("System.Data.SQLite", SQLiteFactory.Instance);
-            SQLiteFunction.RegisterFunction(typeof(CharIndex));
-
-            File.Delete("silas.db");
-            using (var connection = new SQLiteConnection(ConfigurationManager.ConnectionStrings["SILASBDContext"].ConnectionString))
-            {
-                connection.Open();
-                var command = connection.CreateCommand();
-                command.CommandText = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "sql", "SILASBD.sql"));
-                command.ExecuteNonQuery();
-            }
+            SQLiteSetup.FreshDatabase();
 
             using (var context = new SILASBDContext())
             {

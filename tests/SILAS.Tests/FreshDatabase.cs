@@ -1,9 +1,3 @@
-using System;
-using System.Configuration;
-using System.Data.Common;
-using System.Data.SQLite;
-using System.Data.SQLite.EF6;
-using System.IO;
 using SILAS.DAO;
 using SILAS.Entidades;
 using SILAS.Example;
@@ -15,25 +9,13 @@ using Xunit;
 namespace SILAS.Tests
 {
     /// <summary>
-    /// Base of the tests: registers the SQLite factories and CHARINDEX, as the example does, and makes a fresh database from
-    /// SILASBD.sql before each test.
+    /// Base of the tests: a fresh database before each test, set up as the example sets it up.
     /// </summary>
     public abstract class FreshDatabase
     {
         protected FreshDatabase()
         {
-            DbProviderFactories.RegisterFactory("System.Data.SQLite.EF6", SQLiteProviderFactory.Instance);
-            DbProviderFactories.RegisterFactory("System.Data.SQLite", SQLiteFactory.Instance);
-            SQLiteFunction.RegisterFunction(typeof(CharIndex));
-            var builder = new SQLiteConnectionStringBuilder(ConfigurationManager.ConnectionStrings["SILASBDContext"].ConnectionString);
-            File.Delete(builder.DataSource);
-            using (var connection = new SQLiteConnection(builder.ConnectionString))
-            {
-                connection.Open();
-                var command = connection.CreateCommand();
-                command.CommandText = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "sql", "SILASBD.sql"));
-                command.ExecuteNonQuery();
-            }
+            SQLiteSetup.FreshDatabase();
         }
 
         protected static T Save<T>(T entity) where T : class
