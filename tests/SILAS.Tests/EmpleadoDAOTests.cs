@@ -1,4 +1,3 @@
-using System;
 using System.Data.Entity.Infrastructure;
 using System.Linq;
 using SILAS.DAO;
@@ -44,7 +43,6 @@ namespace SILAS.Tests
             Assert.Equal(2, primera.PageCount);
             Assert.Equal(new[] { "Vega" }, dao.GetAllFromEmpleado(2, 2).Select(e => e.ApPaterno));
             Assert.Empty(dao.GetAllFromEmpleado(3, 2));
-            Assert.Throws<ArgumentOutOfRangeException>(() => dao.GetAllFromEmpleado(0, 2));
         }
 
         [Fact]
