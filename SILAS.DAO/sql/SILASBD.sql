@@ -1,5 +1,5 @@
 -- SILAS database schema in SQLite's dialect: every table and column that the maps under
--- src/Mapping name. Run it on an empty database; SILASBDContext never creates the schema.
+-- Mapping/ name. Run it on an empty database; SILASBDContext never creates the schema.
 
 CREATE TABLE Cargo (
     IdCargo INTEGER PRIMARY KEY AUTOINCREMENT,
