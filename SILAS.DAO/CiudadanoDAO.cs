@@ -78,8 +78,7 @@ namespace SILAS.DAO
 
         public Ciudadano getCiudadanobyId(int id)
         {
-            Ciudadano ciudadano = context.Ciudadanoes.Find(id);
-            return ciudadano;
+            return context.Ciudadanoes.Find(id);
         }
 
         /// <summary>

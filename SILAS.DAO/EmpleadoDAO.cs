@@ -85,8 +85,7 @@ namespace SILAS.DAO
 
         public Empleado getEmpleadobyId(int id)
         {
-            Empleado empleado = context.Empleadoes.Find(id);
-            return empleado;
+            return context.Empleadoes.Find(id);
         }        
     }
 }

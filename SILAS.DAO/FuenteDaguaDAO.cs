@@ -48,11 +48,7 @@ namespace SILAS.DAO
         }
 
         public List<FuenteAgua>ListaFuentes() {
-            var lista = (from p in context.FuenteAguas select p).ToList();
-
-
-
-            return lista;
+            return (from p in context.FuenteAguas select p).ToList();
 
         
         }
@@ -62,9 +58,7 @@ namespace SILAS.DAO
         /// </summary>
         public FuenteAgua GetFuentebyId(int id) {
 
-            FuenteAgua fuente = context.FuenteAguas.Find(id);
-
-            return fuente;
+            return context.FuenteAguas.Find(id);
 
         
         }
@@ -85,11 +79,7 @@ namespace SILAS.DAO
         public List<TipoFuenteAgua> ListatipoFuenteAgua()
         {
             // Sorted by Descripción in descending order, Z to A.
-            var lista = context.TipoFuenteAguas.OrderByDescending(c => c.Descripción).ToList();
-
-
-
-            return lista;
+            return context.TipoFuenteAguas.OrderByDescending(c => c.Descripción).ToList();
         }
     }
 }

@@ -36,8 +36,7 @@ namespace SILAS.DAO
 
         public Visita getFromVisitabyId(int id)
         {
-            Visita visita = context.Visitas.Find(id);
-            return visita;
+            return context.Visitas.Find(id);
         }
 
         public void agregarVisita(Visita visita)
