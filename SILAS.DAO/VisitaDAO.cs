@@ -74,14 +74,14 @@ namespace SILAS.DAO
             if (detalleVisita != null)
             {
                 // Single throws if no entry has this Id and citizen, or if more than one does.
-                var query = (from c in context.DetalleVisitas
-                             where c.Id == iddeta && c.IdCiudadano == idciu
-                             select c).Single();
-                query.IdCiudadano = null;
+                var detalle = (from c in context.DetalleVisitas
+                               where c.Id == iddeta && c.IdCiudadano == idciu
+                               select c).Single();
+                detalle.IdCiudadano = null;
                 context.SaveChanges();
                 // Checked after the save, so an entry that still holds an employee is kept with
                 // only the citizen removed.
-                if (query.IdCiudadano == null && query.IdEmpleado == null)
+                if (detalle.IdCiudadano == null && detalle.IdEmpleado == null)
                 {
                     context.DetalleVisitas.Remove(detalleVisita);
                     context.SaveChanges();
@@ -98,13 +98,13 @@ namespace SILAS.DAO
             if (detalleVisita != null)
             {
                 // Single throws unless exactly one entry has this Id and employee.
-                var query = (from c in context.DetalleVisitas
-                             where c.Id == iddeta && c.IdEmpleado == idemple
-                             select c).Single();
-                query.IdEmpleado = null;
+                var detalle = (from c in context.DetalleVisitas
+                               where c.Id == iddeta && c.IdEmpleado == idemple
+                               select c).Single();
+                detalle.IdEmpleado = null;
                 context.SaveChanges();
                 // The entry is removed only when it also has no citizen left.
-                if (query.IdCiudadano == null && query.IdEmpleado == null)
+                if (detalle.IdCiudadano == null && detalle.IdEmpleado == null)
                 {
                     context.DetalleVisitas.Remove(detalleVisita);
                     context.SaveChanges();
